@@ -50,21 +50,21 @@ namespace RevStamp {
  
  
             try {
-                // Passing false truncates any existing output file; it is opened before the
-                // repository is queried, so a failed connection leaves it empty.
-                outputWriter = new StreamWriter(outputPath,false);
-            }
-            catch (Exception e) {
-                Console.WriteLine("Error opening output file. {0}", e.Message);
-                return;
-            }
- 
-            try {
-                // The template and output streams stay open when this step fails and returns.
+                // The template stream stays open when this step fails and returns.
                 info = GetSvnInfo(url);
             }
             catch (Exception e) {
                 Console.WriteLine("Could not connect to SVN repository. {0}", e.Message);
+                return;
+            }
+ 
+            try {
+                // Passing false truncates any existing output file; it is opened only after the
+                // repository has answered, so a failed connection leaves it as it was.
+                outputWriter = new StreamWriter(outputPath,false);
+            }
+            catch (Exception e) {
+                Console.WriteLine("Error opening output file. {0}", e.Message);
                 return;
             }
  
