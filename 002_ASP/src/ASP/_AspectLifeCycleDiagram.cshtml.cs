@@ -12,7 +12,6 @@ namespace ASP {
     using Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle;
     using Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle.Classes.LifeCycleDiagramParts;
     using Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle.ViewModel;
-    using DevExpress.Web.ASPxEditors;
     using DevExpress.Web.Mvc;
     using Unity.Mvc4;
     

@@ -6,7 +6,6 @@ namespace Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle.Views.Aspe
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
-    using DevExpress.Web.ASPxEditors;
     using DevExpress.Web.Mvc;
     using Unity.Mvc4;
     
