@@ -1,0 +1,1 @@
+<%@ Application Inherits="VaultExplorer.Host.MvcApplication" Language="C#" %>
