@@ -152,6 +152,12 @@ namespace Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectContentPreview.ViewM
             {
                 ProcessNode(dataFolder, nodes, ref CountDocuments);
             }
+
+            // Subfolders of a folder that was not added hang off the Sheets folder, like its files.
+            if (parent != null && parent.Hrid == "Sheets")
+            {
+                nodes.FindAll(n => n.ParentGuid == DataFolder.GUID).ForEach(n => n.ParentGuid = DataFolder.ParentDataFolderGUID);
+            }
         }
 
         public List<AspectContentPreviewTreeNode> DesignSnapshot;
