@@ -50,11 +50,11 @@ namespace RevStamp {
  
  
             try {
-                // The template stream stays open when this step fails and returns.
                 info = GetSvnInfo(url);
             }
             catch (Exception e) {
                 Console.WriteLine("Could not connect to SVN repository. {0}", e.Message);
+                templateReader.Close();
                 return;
             }
  
@@ -65,10 +65,12 @@ namespace RevStamp {
             }
             catch (Exception e) {
                 Console.WriteLine("Error opening output file. {0}", e.Message);
+                templateReader.Close();
                 return;
             }
  
             string fileBuffer = templateReader.ReadToEnd();
+            templateReader.Close();
             // Every literal "${revision}" is replaced, case-sensitively; a template without it is
             // copied unchanged. A revision of 1234 turns "v1.0.${revision}" into "v1.0.1234".
             fileBuffer = fileBuffer.Replace("${revision}", info.Revision.ToString());
@@ -78,12 +80,13 @@ namespace RevStamp {
         }
  
         private static SvnInfoEventArgs GetSvnInfo(string url) {
-            SvnClient client = new SvnClient();
-            SvnTarget target = new SvnUriTarget(url);
-            SvnInfoEventArgs sinfo;
-            // GetInfo reports the revision of the given URL target, as read from the repository.
-            client.GetInfo(target, out sinfo);
-            return sinfo;
+            using (SvnClient client = new SvnClient()) {
+                SvnTarget target = new SvnUriTarget(url);
+                SvnInfoEventArgs sinfo;
+                // GetInfo reports the revision of the given URL target, as read from the repository.
+                client.GetInfo(target, out sinfo);
+                return sinfo;
+            }
         }
     }
 }

@@ -34,8 +34,15 @@ namespace SharpSvn
         public long Revision { get; internal set; }
     }
 
-    public class SvnClient
+    public class SvnClient : IDisposable
     {
+        /// <summary>
+        /// Each GetInfo call ends its own svn process, so there is nothing left to release here.
+        /// </summary>
+        public void Dispose()
+        {
+        }
+
         /// <summary>
         /// Runs "svn info --xml" on the target; throws with svn's own message when it fails.
         /// </summary>
